@@ -218,10 +218,12 @@ namespace BlitzkriegFrontline
                     if (e.Button == MouseButtons.Left)
                     {
                         this.parameter = this.mainForm.placingTile.parameter;
+                        this.isPlayerOne = this.mainForm.placingTile.isPlayerOne;
                         this.SwitchType(this.mainForm.placingTile.typeOfTile);
                         return;
                     }
                     this.mainForm.placingTile.parameter = this.parameter;
+                    this.mainForm.placingTile.isPlayerOne = this.isPlayerOne;
                     this.mainForm.placingTile.SwitchType(this.typeOfTile);
                     break;
                 case 1: //SWITCH
