@@ -86,32 +86,32 @@ namespace BlitzkriegFrontline
         /// </summary>
         public byte[] ToBytes()
         {
-            int todo;
+            int code;
 
             switch (this.typeOfTile)
             {
                 case TileType.Cork:
-                    todo = this.parameter + 100;
+                    code = this.parameter + 100;
                     break;
                 case TileType.Wood:
-                    todo = this.parameter + 200;
+                    code = this.parameter + 200;
                     break;
                 case TileType.Empty:
-                    todo = 0;
+                    code = 0;
                     break;
                 case TileType.Hole:
-                    todo = 200;
+                    code = 200;
                     break;
                 case TileType.EnemyTank:
-                    todo = this.parameter + 400;
+                    code = this.parameter + 400;
                     break;
                 case TileType.PlayerTank:
-                    todo = this.isPlayerOne ? 300 : 301;
+                    code = this.isPlayerOne ? 300 : 301;
                     break;
                 default:
                     throw new InvalidOperationException();
             }
-            return new[] { (byte)(todo >> 8), (byte)(todo & 0xFF) };
+            return new[] { (byte)(code >> 8), (byte)(code & 0xFF) };
         }
 
         /// <summary>
