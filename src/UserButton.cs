@@ -17,7 +17,7 @@ namespace BlitzkriegFrontline
         /// Builds a cell from its saved code. Valid codes are 0, 101-107, 200, 201-207, 300, 301
         /// and 400-407; any other code throws with the code as the message.
         /// </summary>
-        public UserButton(int x, int y, int _typeOfTile, MainForm _mainForm)
+        public UserButton(int x, int y, int _code, MainForm _mainForm)
         {
             this.mainForm = _mainForm;
             this.InitializeComponent();
@@ -26,7 +26,7 @@ namespace BlitzkriegFrontline
             // Each cell is placed 32 px apart to match its 32x32 size, and rows start 25 px down.
             this.Left = 32 * x;
             this.Top = 32 * y + 25;
-            switch (_typeOfTile)
+            switch (_code)
             {
                 case 0:
                     this.SwitchType(TileType.Empty);
@@ -38,7 +38,7 @@ namespace BlitzkriegFrontline
                 case 105:
                 case 106:
                 case 107:
-                    this.parameter = (byte)(_typeOfTile - 100);
+                    this.parameter = (byte)(_code - 100);
                     this.SwitchType(TileType.Cork);
                     break;
                 case 200:
@@ -51,7 +51,7 @@ namespace BlitzkriegFrontline
                 case 205:
                 case 206:
                 case 207:
-                    this.parameter = (byte)(_typeOfTile - 200);
+                    this.parameter = (byte)(_code - 200);
                     this.SwitchType(TileType.Wood);
                     break;
                 case 300:
@@ -71,11 +71,11 @@ namespace BlitzkriegFrontline
                 case 406:
                 case 407:
                     // Enemy tanks keep 0, so 400 gives parameter 0, unlike Cork and Wood.
-                    this.parameter = (byte)(_typeOfTile - 400);
+                    this.parameter = (byte)(_code - 400);
                     this.SwitchType(TileType.EnemyTank);
                     break;
                 default:
-                    throw new Exception(_typeOfTile.ToString());
+                    throw new Exception(_code.ToString());
             }
         }
 
