@@ -30,7 +30,7 @@ namespace BlitzkriegFrontline
             this.button1.Size = new System.Drawing.Size(32, 32);
             this.button1.TabIndex = 0;
             this.button1.UseVisualStyleBackColor = false;
-            this.button1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button1_MouseClick);
+            this.button1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Button1_MouseDown);
             // 
             // UserButton
             // 

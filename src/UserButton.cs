@@ -201,10 +201,7 @@ namespace BlitzkriegFrontline
             }
         }
 
-        /// <summary>
-        /// This handler is attached to MouseDown, not MouseClick.
-        /// </summary>
-        private void Button1_MouseClick(object sender, MouseEventArgs e)
+        private void Button1_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Middle)
             {
