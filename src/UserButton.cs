@@ -227,7 +227,7 @@ namespace BlitzkriegFrontline
                     // Steps through Empty, Cork, Wood and Hole in enum order, wrapping at both
                     // ends. A left click goes forward and a right click goes back. Tanks are never
                     // reached this way.
-                    this.SwitchType((TileType)(e.Button == MouseButtons.Left ? this.typeOfTile == TileType.Hole ? TileType.Empty : this.typeOfTile + 1 : this.typeOfTile == TileType.Empty ? TileType.Hole : this.typeOfTile - 1));
+                    this.SwitchType(e.Button == MouseButtons.Left ? this.typeOfTile == TileType.Hole ? TileType.Empty : this.typeOfTile + 1 : this.typeOfTile == TileType.Empty ? TileType.Hole : this.typeOfTile - 1);
                     break;
                 case 2: //DISPLACE
                     // The first click remembers this cell. The second click swaps its contents
