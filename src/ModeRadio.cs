@@ -18,12 +18,9 @@ namespace BlitzkriegFrontline
                 return;
             }
             UserButton[,] buttonGrid = this.mainForm.buttonGrid;
-            var upperBound1 = buttonGrid.GetUpperBound(0);
-            var upperBound2 = buttonGrid.GetUpperBound(1);
-
-            for (var x = buttonGrid.GetLowerBound(0); x <= upperBound1; ++x)
+            for (var x = buttonGrid.GetLowerBound(0); x <= buttonGrid.GetUpperBound(0); ++x)
             {
-                for (var y = buttonGrid.GetLowerBound(1); y <= upperBound2; ++y)
+                for (var y = buttonGrid.GetLowerBound(1); y <= buttonGrid.GetUpperBound(1); ++y)
                 {
                     buttonGrid[x, y].SwitchMode(this.indNum);
                 }
